@@ -71,6 +71,22 @@ public class StartGame : MonoBehaviour
         {
             textMaps4.text = "Lock";
         }
+        if (m5Open == "maps5open")
+        {
+            textMaps5.text = "World 5";
+        }
+        else
+        {
+            textMaps5.text = "Lock";
+        }
+        if (m6Open == "maps6open")
+        {
+            textMaps6.text = "World 6";
+        }
+        else
+        {
+            textMaps6.text = "Lock";
+        }
     }
 
     // Button Play

@@ -81,7 +81,7 @@ public class TimeOffMenu : MonoBehaviour
             // if Mode Game is Timer Set Time New
             if (gm.wc.isTimerGame)
             {
-                gm.wc.TimeGiven += 26;
+                gm.wc.TimeGiven += 30;
                 // timeKeeper is reset together with the raised TimeGiven when time is bought.
                 gm.wc.timeKeeper = 0;
             }
