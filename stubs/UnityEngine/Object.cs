@@ -27,7 +27,10 @@ namespace UnityEngine
             GameObject copy = new GameObject(original.name);
             foreach (Component component in original.components.Skip(1))
             {
-                copy.Add(component.Copy());
+                if (copy.Add((Component)component.MemberwiseClone()) is MonoBehaviour behaviour)
+                {
+                    behaviour.started = false;
+                }
             }
             copy.SetActive(original.activeSelf);
             return copy;
@@ -112,11 +115,6 @@ namespace UnityEngine
         public T GetComponent<T>()
         {
             return gameObject.GetComponent<T>();
-        }
-
-        internal virtual Component Copy()
-        {
-            return (Component)MemberwiseClone();
         }
     }
 

@@ -25,13 +25,6 @@ namespace UnityEngine
             Resume(new Routine { owner = this, body = routine });
         }
 
-        internal override Component Copy()
-        {
-            MonoBehaviour copy = (MonoBehaviour)base.Copy();
-            copy.started = false;
-            return copy;
-        }
-
         internal void Send(string message)
         {
             GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(this, null);
